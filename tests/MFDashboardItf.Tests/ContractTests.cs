@@ -175,7 +175,7 @@ namespace CyviRel.Client.MFDashboardItf.Tests
 		{
 			var guids = typeof(ComGuids).GetFields(BindingFlags.Public | BindingFlags.Static)
 				.Where(field => field.IsLiteral)
-				.Select(field => new Guid((string) field.GetRawConstantValue()))
+				.Select(field => new Guid((string)field.GetRawConstantValue()))
 				.ToList();
 			Assert.NotEmpty(guids);
 			Assert.Equal(guids.Count, guids.Distinct().Count());
