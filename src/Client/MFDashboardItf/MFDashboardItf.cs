@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using System.Runtime.CompilerServices;
 using CyviRel.Common.Definitions;
 
 namespace CyviRel.Client.MFDashboardItf

@@ -1,6 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
-using CyviRel.Common.Definitions;
 
 namespace CyviRel.Common.Definitions
 {
